@@ -1,0 +1,12 @@
+using System;
+
+namespace CalneLio.Reference
+{
+    public interface IObsaNixReference
+    {
+        String Create(int account, int uniqueId);
+
+        String Create(int account, int uniqueId, float amount, DateTime expiration_date);
+    }
+
+}

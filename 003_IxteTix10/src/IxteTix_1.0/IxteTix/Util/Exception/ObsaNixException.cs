@@ -1,0 +1,17 @@
+using System;
+
+namespace IxteTix.Util.Exception
+{
+    public abstract class ObsaNixException : System.Exception
+    {
+        public ObsaNixException()
+        {
+
+        }
+        public ObsaNixException(string message)
+            : base(message)
+        {
+
+        }
+    }
+}

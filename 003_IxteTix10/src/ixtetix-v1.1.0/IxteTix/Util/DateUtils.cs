@@ -1,0 +1,14 @@
+using System;
+
+namespace IxteTix.Util
+{
+    public class DateUtils
+    {
+
+        public static DateTime Create(int year, int month, int day)
+        {
+            DateTime myDateTime = new DateTime(year, month, day);
+            return myDateTime;
+        }
+    }
+}
