@@ -5,6 +5,8 @@ using IxteTix.Reference;
 
 namespace References
 {
+    using IxteTix = global::IxteTix.IxteTix;
+
     class Program
     {
         static void Main(string[] args)
@@ -18,7 +20,7 @@ namespace References
 
             // OXXO Reference need this 2 params.
             float amount = 500;
-            DateTime expirationDate = DateUtils.Create(2018, 6, 20);
+            DateTime expirationDate = DateUtils.Create(DateTime.Today.Year + 1, 6, 20);
 
             try
             {

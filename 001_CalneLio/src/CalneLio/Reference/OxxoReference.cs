@@ -53,7 +53,7 @@ namespace CalneLio.Reference
 
             string day = expiration_date.ToString("yyyyMMdd");
 
-            int centsAmount = (int)(amount * 100);
+            int centsAmount = (int)System.Math.Round((double)amount * 100);
 
             string prefix = string.Format(PREFIX, "", account, uniqueId, day, centsAmount);
             return prefix + calculateDigit(prefix, WEIGHT, false);
