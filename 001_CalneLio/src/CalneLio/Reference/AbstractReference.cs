@@ -8,9 +8,9 @@ namespace CalneLio.Reference
 
         public abstract string Create(int account, int uniqueId, float amount, System.DateTime expiration_date);
 
-        protected int calculateDigit(string reference, int[] positions, bool mod)
+        protected int calculateDigit(string reference, int[] weights, bool mod)
         {
-            int length = positions.Length;
+            int length = weights.Length;
 
             int sum = 0;
             for (int i = 0; i < reference.Length; i++)
@@ -18,7 +18,7 @@ namespace CalneLio.Reference
                 int c = reference[i] - '0';
                 if (c >= 0 && c < 10)
                 {
-                    int value = c * positions[i % length];
+                    int value = c * weights[i % length];
                     if (mod)
                     {
                         value %= 10;

@@ -43,10 +43,10 @@ namespace CalneLio.Reference
                 throw new ObsaNixInvalidParamException("Amount should be between 10 and " + MAX_AMOUNT);
             }
 
-            System.DateTime tomorrow = System.DateTime.Now;
-            tomorrow = tomorrow.AddDays(2);
+            System.DateTime minDate = System.DateTime.Now;
+            minDate = minDate.AddDays(2);
 
-            if (tomorrow > expiration_date)
+            if (minDate > expiration_date)
             {
                 throw new ObsaNixInvalidParamException("Expiration date is not a valid date");
             }

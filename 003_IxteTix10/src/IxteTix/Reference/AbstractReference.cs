@@ -17,10 +17,10 @@ namespace IxteTix.Reference
             throw new NotSupportedException("Not supported yet.");
         }
 
-        protected int calculateDigit(string reference, int[] positions, Boolean mod)
+        protected int calculateDigit(string reference, int[] weights, Boolean mod)
         {
 
-            int length = positions.Length;
+            int length = weights.Length;
             int total = 0;
 
             for (int i = 0; i < reference.Length; i++)
@@ -28,7 +28,7 @@ namespace IxteTix.Reference
                 int digit = reference[i] - '0';
                 if (digit >= 0 && digit < 10)
                 {
-                    int val = digit * positions[i % length];
+                    int val = digit * weights[i % length];
 
                     if (mod)
                     {

@@ -55,8 +55,8 @@ namespace IxteTix.Reference
             }
             string date = expiration_date.ToString("yyyyMMdd");
 
-            int imount = (int)Math.Round((double)amount * 100);
-            string reference = string.Format("{0}{1}{2}{3}{4}{5}", PREFIX, "", account.ToString().PadLeft(3, '0'), uniqueId.ToString().PadLeft(7, '0'), date, imount.ToString().PadLeft(7, '0'));
+            int centsAmount = (int)Math.Round((double)amount * 100);
+            string reference = string.Format("{0}{1}{2}{3}{4}{5}", PREFIX, "", account.ToString().PadLeft(3, '0'), uniqueId.ToString().PadLeft(7, '0'), date, centsAmount.ToString().PadLeft(7, '0'));
 
             return reference + calculateDigit(reference, WEIGHT, false);
         }
