@@ -43,8 +43,7 @@ namespace CalneLio.Reference
                 throw new ObsaNixInvalidParamException("Amount should be between 10 and " + MAX_AMOUNT);
             }
 
-            System.DateTime minDate = System.DateTime.Now;
-            minDate = minDate.AddDays(2);
+            System.DateTime minDate = System.DateTime.Now.AddDays(2);
 
             if (minDate > expiration_date)
             {

@@ -6,8 +6,7 @@ namespace CalneLio.Util
     {
         public static DateTime Create(int year, int month, int day)
         {
-            DateTime date = new DateTime(year, month, day);
-            return date;
+            return new DateTime(year, month, day);
         }
     }
 }

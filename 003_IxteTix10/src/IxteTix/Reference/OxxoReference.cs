@@ -46,8 +46,7 @@ namespace IxteTix.Reference
                 throw new ObsaNixInvalidParamException("Amount should be between 10 and " + MAX_AMOUNT);
             }
 
-            DateTime minDate = DateTime.Now;
-            minDate = minDate.AddDays(2);
+            DateTime minDate = DateTime.Now.AddDays(2);
 
             if (minDate > expiration_date)
             {

@@ -7,8 +7,7 @@ namespace IxteTix.Util
 
         public static DateTime Create(int year, int month, int day)
         {
-            DateTime myDateTime = new DateTime(year, month, day);
-            return myDateTime;
+            return new DateTime(year, month, day);
         }
     }
 }
